@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -25,6 +26,31 @@ namespace Phaethon
 		private DataGridViewTextBoxColumn clmRectReinfArea;
 
 		private Container components;
+
+		public F_LongReinf(double[] areas)
+		{
+			InitializeComponent();
+			checked
+			{
+				for (int i = 0; i < areas.Length; i++)
+				{
+					gridRectLonginReinf.Rows.Add(i + 1, areas[i]);
+				}
+			}
+		}
+
+		public double[] getAreas()
+		{
+			checked
+			{
+				double[] areas = new double[gridRectLonginReinf.Rows.Count];
+				for (int i = 0; i < areas.Length; i++)
+				{
+					areas[i] = Convert.ToDouble(gridRectLonginReinf.Rows[i].Cells[clmRectReinfArea.Index].Value);
+				}
+				return areas;
+			}
+		}
 
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

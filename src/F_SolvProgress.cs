@@ -181,7 +181,7 @@ namespace Phaethon
 				// iStep itself must lie within 0..Maximum, or this throws.
 				prbStep.Value = iStep;
 				Refresh();
-				IntPtr intPtr = default(IntPtr);
+				IntPtr intPtr = base.Handle;
 				NativeMethods.UpdateWindow(intPtr);
 			}
 		}
@@ -209,7 +209,7 @@ namespace Phaethon
 				}
 				prbSection.Value = iSec;
 				Refresh();
-				IntPtr intPtr = default(IntPtr);
+				IntPtr intPtr = base.Handle;
 				NativeMethods.UpdateWindow(intPtr);
 			}
 		}

@@ -34,31 +34,26 @@ namespace Phaethon
 				text = "Phaethon Moment-Curvature Solution Progress";
 			}
 			base.Text = text;
-			int num;
+			int height;
 			if (!pushover)
 			{
-				num = 112;
+				height = 112;
 			}
 			else
 			{
-				num = 173;
+				height = 173;
 			}
-			int height;
-			height = num;
 			base.Height = height;
 			// Non-pushover runs return early, so the section bar keeps its designer maximum.
 			checked
 			{
-				string text2;
-				string text3 = "Step 0/" + Convert.ToString(nSteps);
-				lblStep.Text = text3;
+				lblStep.Text = "Step 0/" + Convert.ToString(nSteps);
 				prbStep.Maximum = nSteps;
 				if (!pushover)
 				{
 					return;
 				}
-				text2 = "Section 0/" + Convert.ToString(nSecs);
-				lblSection.Text = text2;
+				lblSection.Text = "Section 0/" + Convert.ToString(nSecs);
 				prbSection.Maximum = nSecs;
 			}
 		}
@@ -70,8 +65,7 @@ namespace Phaethon
 			{
 				if (disposing)
 				{
-					Container container;
-					container = components;
+					Container container = components;
 					if (container != null)
 					{
 						container.Dispose();
@@ -157,32 +151,28 @@ namespace Phaethon
 		{
 			checked
 			{
-				string text = "Step " + Convert.ToString(iStep) + "/" + Convert.ToString(prbStep.Maximum);
-				lblStep.Text = text;
+				lblStep.Text = "Step " + Convert.ToString(iStep) + "/" + Convert.ToString(prbStep.Maximum);
 				Refresh();
-				int num;
 				// Setting the bar one past the target and then back makes it draw iStep at once,
 				// since only forward moves animate.
-				num = (iStep + 1);
+				int next = iStep + 1;
 				// Value may not exceed Maximum, so at the last step the maximum is raised for one
 				// assignment and then restored.
-				if (num > prbStep.Maximum)
+				if (next > prbStep.Maximum)
 				{
-					int maximum;
-					maximum = prbStep.Maximum;
-					prbStep.Maximum = num;
-					prbStep.Value = num;
+					int maximum = prbStep.Maximum;
+					prbStep.Maximum = next;
+					prbStep.Value = next;
 					prbStep.Maximum = maximum;
 				}
 				else
 				{
-					prbStep.Value = num;
+					prbStep.Value = next;
 				}
 				// iStep itself must lie within 0..Maximum, or this throws.
 				prbStep.Value = iStep;
 				Refresh();
-				IntPtr intPtr = base.Handle;
-				NativeMethods.UpdateWindow(intPtr);
+				NativeMethods.UpdateWindow(base.Handle);
 			}
 		}
 
@@ -190,27 +180,23 @@ namespace Phaethon
 		{
 			checked
 			{
-				string text = "Section " + Convert.ToString(iSec) + "/" + Convert.ToString(prbSection.Maximum);
-				lblSection.Text = text;
+				lblSection.Text = "Section " + Convert.ToString(iSec) + "/" + Convert.ToString(prbSection.Maximum);
 				Refresh();
-				int num;
-				num = (iSec + 1);
-				if (num > prbSection.Maximum)
+				int next = iSec + 1;
+				if (next > prbSection.Maximum)
 				{
-					int maximum;
-					maximum = prbSection.Maximum;
-					prbSection.Maximum = num;
-					prbSection.Value = num;
+					int maximum = prbSection.Maximum;
+					prbSection.Maximum = next;
+					prbSection.Value = next;
 					prbSection.Maximum = maximum;
 				}
 				else
 				{
-					prbSection.Value = num;
+					prbSection.Value = next;
 				}
 				prbSection.Value = iSec;
 				Refresh();
-				IntPtr intPtr = base.Handle;
-				NativeMethods.UpdateWindow(intPtr);
+				NativeMethods.UpdateWindow(base.Handle);
 			}
 		}
 

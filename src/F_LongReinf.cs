@@ -142,7 +142,7 @@ namespace Phaethon
 			clmRectReinfArea.Resizable = DataGridViewTriState.False;
 			clmRectReinfArea.SortMode = DataGridViewColumnSortMode.NotSortable;
 			clmRectReinfArea.Width = 156;
-			AutoScaleDimensions = new SizeF((float)6.0, (float)13.0);
+			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
 			AutoSize = true;
 			ClientSize = new Size(336, 296);

@@ -21,9 +21,9 @@ namespace Phaethon
             // These offsets are character positions in the resource text, so editing that text
             // changes which words turn bold.
             richTextBox1.Select(15, 8);
-            richTextBox1.SelectionFont = new Font("Microsoft Sans Serif Sans Serif", (float)8.25, FontStyle.Bold);
+            richTextBox1.SelectionFont = new Font("Microsoft Sans Serif Sans Serif", 8.25F, FontStyle.Bold);
             richTextBox1.Select(339, 9);
-            richTextBox1.SelectionFont = new Font("Microsoft Sans Serif Sans Serif", (float)8.25, FontStyle.Bold);
+            richTextBox1.SelectionFont = new Font("Microsoft Sans Serif Sans Serif", 8.25F, FontStyle.Bold);
             // Collapsing the selection at the end means no text is highlighted when the box opens.
             richTextBox1.Select(richTextBox1.Text.Length, 0);
         }
@@ -71,7 +71,7 @@ namespace Phaethon
             richTextBox1.Size = new Size(405, 135);
             richTextBox1.TabIndex = 0;
             richTextBox1.Text = resourceManager.GetString("richTextBox1.Text");
-            AutoScaleDimensions = new SizeF((float)6.0, (float)13.0);
+            AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(439, 193);
             Controls.Add(panel1);
